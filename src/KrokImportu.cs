@@ -1,0 +1,12 @@
+namespace ImporterMeldaFen
+{
+    public enum KrokImportu
+    {
+        TAB_WYBORZRODLADANYCH,
+        TAB_ROZPOZNANIEPRACOWNIKOW,
+        TAB_ROZPOZNANIEKONTRAHENTOW,
+        TAB_KONFIGURACJAIMPORTU,
+        TAB_IMPORTOWANIE,
+        TAB_IMPORTPODSUMOWANIE
+    }
+}
