@@ -88,6 +88,8 @@ namespace ImporterMeldaFen
                     this.textEdit_SprzedazRyczalt_UslugaTresc.EditValue = Row["OpisZdarzeniaDlaSprzedarzRyczaltUsluga"].ToString();
 
                 }
+                else
+                    this.ZaladujListeWComboBoxEditSprzedarzy(this.comboBoxEdit_SprzedazParagonKolumna);
         }
 
         private string ZaladujWartoscUstalonaDoKsiegowaniaSprzedarzyDlaRyczaltu(int? paKolumna, DataRow paRow)

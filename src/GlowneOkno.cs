@@ -13,6 +13,191 @@ namespace ImporterMeldaFen
 {
     public partial class GlowneOkno : Form
     {
+        private SqlConnection connection;
+        private int ID_UZYTKOWNIKA_ZALOGOWANEGO;
+        private int? ID_FIRMY_MIDETIA;
+        private int? ID_RODZAJ_DZIALALNOSCI;
+        private int? ID_MK_ZRDANYCH;
+        private int? PID_TRANSAKCJI;
+        private int? ID_FIRMY_MAG;
+        private int? ID_KP_IMPORT_ZRDANYCH_I_JEGO_KONFIGURACJA;
+        private int? ID_PRACOWNIKA_MAG;
+        private int? ID_PRACOWNIKA_MIDETIA;
+        private int? ID_KONTRAHENTA_MAG;
+        private int? ID_KONTRAHENTA_MAG_JST;
+        private int? ID_KONTRAHENTA_MIDETIA;
+        private byte? CZY_WSPOLNA_BAZA;
+        private int iWskaznikAktualniePrezentowanegoTaba;
+        private List<TabPage> listTabow;
+        private bool bDalej;
+        private Guid identyfikator_uzycia = Guid.NewGuid();
+
+        /// <summary>
+        /// args: id użytkownika, id firmy, serwer, baza, login, hasło, rodzaj działalności (1 KPiR, 3 ryczałt).
+        /// </summary>
+        public GlowneOkno(string[] args)
+        {
+            InitializeComponent();
+
+            ID_UZYTKOWNIKA_ZALOGOWANEGO = int.Parse(args[0]);
+            ID_FIRMY_MIDETIA = MSSQLHelper.GetNullableInt32(args[1]);
+            ID_RODZAJ_DZIALALNOSCI = MSSQLHelper.GetNullableInt32(args[6]);
+
+            connection = new SqlConnection(getConnectionString(args));
+            connection.Open();
+
+            // kolejność jak w KrokImportu; na ekranie zawsze tylko tab bieżącego kroku
+            listTabow = new List<TabPage> { tabPage_wyborZrodlaDanych, tabPage_rozpoznaniePracownikow, tabPage_rozpoznanieKontrahentow,
+                tabPage_konfiguracjaImportu, tabPage_importowanie, tabPage_importPodsumowanie };
+            for (int i = 1; i < listTabow.Count; i++)
+                tabControl1.TabPages.Remove(listTabow[i]);
+
+            iWskaznikAktualniePrezentowanegoTaba = (int)KrokImportu.TAB_WYBORZRODLADANYCH;
+            ZaladowanieAktualnegoTaba();
+        }
+
+        private void ZaladowanieAktualnegoTaba()
+        {
+            switch ((KrokImportu)iWskaznikAktualniePrezentowanegoTaba)
+            {
+                case KrokImportu.TAB_WYBORZRODLADANYCH:
+                    ZaladujDaneNaEkranZeZrodlamiDanych();
+                    break;
+                case KrokImportu.TAB_ROZPOZNANIEPRACOWNIKOW:
+                    RozpoznaniePracownikow();
+                    break;
+                case KrokImportu.TAB_ROZPOZNANIEKONTRAHENTOW:
+                    RozpoznanieKontrahentow();
+                    break;
+                case KrokImportu.TAB_KONFIGURACJAIMPORTU:
+                    PrezentacjaDokumentow_zapytaniaDoBazyDanych.OznaczWszystkieDokumentyJakoDoImportu(connection, ID_UZYTKOWNIKA_ZALOGOWANEGO, identyfikator_uzycia, ID_MK_ZRDANYCH, PID_TRANSAKCJI);
+                    PobranieKonfiguracji();
+                    break;
+                case KrokImportu.TAB_IMPORTOWANIE:
+                    bImportuj.Enabled = false;
+                    bWstecz.Enabled = false;
+                    bZamkniej.Enabled = false;
+                    ZapisKonfiguracji();
+                    backgroundWorker_ImportuDokumentow.RunWorkerAsync();
+                    break;
+                case KrokImportu.TAB_IMPORTPODSUMOWANIE:
+                    WyswietlInformacjePodsumowujace();
+                    break;
+            }
+        }
+
+        private void PokazKrok(int iKrok)
+        {
+            // fokus wychodzi z taba przed jego zdjęciem (TabControl w Mono nie znosi zdjęcia taba z fokusem)
+            tabControl1.Focus();
+            tabControl1.TabPages.Remove(listTabow[iWskaznikAktualniePrezentowanegoTaba]);
+            iWskaznikAktualniePrezentowanegoTaba = iKrok;
+            tabControl1.TabPages.Add(listTabow[iWskaznikAktualniePrezentowanegoTaba]);
+            bWstecz.Enabled = iWskaznikAktualniePrezentowanegoTaba > 0;
+            ZaladowanieAktualnegoTaba();
+        }
+
+        private void PrzejdzDoNastepnegoKroku()
+        {
+            PokazKrok(iWskaznikAktualniePrezentowanegoTaba + 1);
+        }
+
+        //Wstecz, F2
+        private void button2_Click(object sender, EventArgs e)
+        {
+            PokazKrok(iWskaznikAktualniePrezentowanegoTaba - 1);
+        }
+
+        //Dalej / Importuj, Enter
+        private void button3_Click(object sender, EventArgs e)
+        {
+            if (iWskaznikAktualniePrezentowanegoTaba == (int)KrokImportu.TAB_WYBORZRODLADANYCH && PID_TRANSAKCJI == null)
+            {
+                XtraMessageBox.Show("Nie dokonano wyboru źródła danych. Proszę to zrobić.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            PrzejdzDoNastepnegoKroku();
+        }
+
+        //Zamknij, Esc
+        private void button4_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void button_wyborDokumentow_Click(object sender, EventArgs e)
+        {
+            PrezentacjaDokumentow form = new PrezentacjaDokumentow(connection, ID_UZYTKOWNIKA_ZALOGOWANEGO, identyfikator_uzycia, ID_MK_ZRDANYCH, PID_TRANSAKCJI);
+            form.ShowDialog();
+            form.Close();
+        }
+
+        // Obie procedury importu działają w wątku backgroundWorker_ImportuDokumentow: błąd daje false, bez komunikatu.
+        private bool WykonanieImportu()
+        {
+            return WykonajProcedureImportu("[dbo].[KP_import_wykonaj_import_dokumentow]");
+        }
+
+        private bool PrzepnijZaimportowaneDaneZMagaNaKapera()
+        {
+            return WykonajProcedureImportu("[dbo].[KP_import_przepnij_zaimportowane_dane_z_Maga_na_Kapera]");
+        }
+
+        private bool WykonajProcedureImportu(string nazwaProcedury)
+        {
+            try
+            {
+                SqlCommand command = new SqlCommand();
+                command.Connection = connection;
+                command.CommandText = nazwaProcedury;
+                command.CommandType = CommandType.StoredProcedure;
+
+                SqlParameter p_ID_UZYTKOWNIKA_ZALOGOWANEGO = new SqlParameter();
+                p_ID_UZYTKOWNIKA_ZALOGOWANEGO.ParameterName = "@ID_UZYTKOWNIKA_ZALOGOWANEGO";
+                p_ID_UZYTKOWNIKA_ZALOGOWANEGO.SqlDbType = SqlDbType.Int;
+                p_ID_UZYTKOWNIKA_ZALOGOWANEGO.Value = ID_UZYTKOWNIKA_ZALOGOWANEGO;
+
+                SqlParameter p_ID_TRANSAKCJI = new SqlParameter();
+                p_ID_TRANSAKCJI.ParameterName = "@ID_TRANSAKCJI";
+                p_ID_TRANSAKCJI.SqlDbType = SqlDbType.Int;
+                p_ID_TRANSAKCJI.Value = PID_TRANSAKCJI;
+
+                SqlParameter p_ID_MK_ZRDANYCH = new SqlParameter();
+                p_ID_MK_ZRDANYCH.ParameterName = "@ID_MK_ZRDANYCH";
+                p_ID_MK_ZRDANYCH.SqlDbType = SqlDbType.Int;
+                p_ID_MK_ZRDANYCH.Value = ID_MK_ZRDANYCH;
+
+                SqlParameter p_ID_FIRMY_MAG = new SqlParameter();
+                p_ID_FIRMY_MAG.ParameterName = "@ID_FIRMY_MAG";
+                p_ID_FIRMY_MAG.SqlDbType = SqlDbType.Int;
+                p_ID_FIRMY_MAG.Value = ID_FIRMY_MAG;
+
+                SqlParameter p_ID_FIRMY_MIDETIA = new SqlParameter();
+                p_ID_FIRMY_MIDETIA.ParameterName = "@ID_FIRMY_MIDETIA";
+                p_ID_FIRMY_MIDETIA.SqlDbType = SqlDbType.Int;
+                p_ID_FIRMY_MIDETIA.Value = ID_FIRMY_MIDETIA;
+
+                SqlParameter p_identyfikator_uzycia = new SqlParameter();
+                p_identyfikator_uzycia.ParameterName = "@identyfikator_uzycia";
+                p_identyfikator_uzycia.SqlDbType = SqlDbType.UniqueIdentifier;
+                p_identyfikator_uzycia.Value = identyfikator_uzycia;
+
+                command.Parameters.Add(p_ID_UZYTKOWNIKA_ZALOGOWANEGO);
+                command.Parameters.Add(p_ID_TRANSAKCJI);
+                command.Parameters.Add(p_ID_MK_ZRDANYCH);
+                command.Parameters.Add(p_ID_FIRMY_MAG);
+                command.Parameters.Add(p_ID_FIRMY_MIDETIA);
+                command.Parameters.Add(p_identyfikator_uzycia);
+
+                command.ExecuteNonQuery();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         private void ZapisKonfiguracji()
         {
             SqlCommand command = new SqlCommand();
