@@ -80,10 +80,10 @@ namespace ImporterMeldaFen
                     DataTable dtDokHandlowe = PobierzDaneDokHandlowychNiezaimportowanych();
 
                     // Sum of weights for the sections that came back empty: 1 for trade documents,
-                    // 2 for financial documents, 5 for the date check. The weights give distinct
+                    // 2 for financial documents, 6 for the date check. The weights give distinct
                     // sums, so 9 means all three are empty and 0 means all three have rows. For
                     // example, trade and date sections empty with financial rows present gives 1 +
-                    // 5 = 6.
+                    // 6 = 7.
                     int czyWszystkoZostaloZaimportowane = 0;
 
                     if (dtDokHandlowe.Rows.Count == 0)
@@ -163,9 +163,9 @@ namespace ImporterMeldaFen
                     if (dtDokHandlowehZaimportowanychZDatamiWRoznychOkresach.Rows.Count == 0)
                     {
                         sw.WriteLine("Wszystkie dokumenty handlowe mają swoją datę vat i datę wpływu w w tym samy okresie rozrachunkowym.");
-                        // An empty date check adds 5, the largest weight, so together with 1 and 2
+                        // An empty date check adds 6, the largest weight, so together with 1 and 2
                         // it brings the total to 9.
-                        czyWszystkoZostaloZaimportowane = czyWszystkoZostaloZaimportowane + 5;
+                        czyWszystkoZostaloZaimportowane = czyWszystkoZostaloZaimportowane + 6;
                     }
                     else
                     {
@@ -210,8 +210,8 @@ namespace ImporterMeldaFen
                     }
 
                     // Any mix of empty and non-empty sections lands here. For example, financial
-                    // documents alone empty gives 2, and only trade documents listed gives 2 + 5 =
-                    // 7.
+                    // documents alone empty gives 2, and only trade documents listed gives 2 + 6 =
+                    // 8.
                     if (czyWszystkoZostaloZaimportowane > 0 && czyWszystkoZostaloZaimportowane < 9)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Istnieją nieprawidłowości w zaimportowanych danych i/lub część danych jest importowana kolejny raz.",
@@ -289,7 +289,7 @@ namespace ImporterMeldaFen
 
         /// <summary>
         /// Same parameters and loading as the other two queries. Its rows form the report's third
-        /// section, and a row count of zero adds 5 to the report's sum.
+        /// section, and a row count of zero adds 6 to the report's sum.
         /// </summary>
         private DataTable PobierzDaneDokHandlowychZaimportowanychZDatamiWRoznychOkresach()
         {
