@@ -195,10 +195,11 @@ BEGIN SELECT RAISE(ABORT, 'Kontrahent o tej nazwie, NIP lub PESEL już istnieje.
 INSERT INTO ZRODLO_DANYCH VALUES (1, 'Mag – sklep', 0), (2, 'Mag – usługi', 0), (3, 'Mag – oddział', 0);
 INSERT INTO FIRMA_MAG VALUES (1, 1, 'Sklep Nowak'), (2, 2, 'Remonty Wiśniewski'), (3, 3, 'Sklep Nowak – oddział Poznań');
 
--- 6: an earlier transaction of source 1, already imported; 1-3 open for company 1; 4 with no company yet; 5 for company 2
+-- 6: an earlier transaction of source 1, already imported; 1-3 open for company 1; 4 with no company yet; 5 and 7 for company 2
 INSERT INTO TRANSAKCJA VALUES
   (6, 1, 1, 1, '2025-01-31', 'Z'), (1, 1, 1, 1, '2025-02-28', 'O'), (2, 1, 1, 1, '2025-03-31', 'O'),
-  (3, 1, 1, 1, '2025-04-30', 'O'), (4, 3, 3, NULL, '2025-02-15', 'O'), (5, 2, 2, 2, '2025-02-28', 'O');
+  (3, 1, 1, 1, '2025-04-30', 'O'), (4, 3, 3, NULL, '2025-02-15', 'O'), (5, 2, 2, 2, '2025-02-28', 'O'),
+  (7, 2, 2, 2, '2025-03-31', 'O');
 
 INSERT INTO MAG_PRACOWNIK VALUES
   (6, 201, 'Nowak', 'Anna', 'K', 'M201', '1985-05-05', ''),
@@ -221,7 +222,8 @@ INSERT INTO MAG_KONTRAHENT VALUES
   (2, 106, 0, 'Malinowski Jan', 'Jan Malinowski', 'ul. Lipowa 3, 05-800 Pruszków', '05-800', 'Pruszków', 'Lipowa 3', '', '', '', ''),
   (3, 105, 0, 'Kowalczyk Transport', 'Transport Kowalczyk Adam Kowalczyk', 'ul. Polna 8, 60-101 Poznań', '60-101', 'Poznań', 'Polna 8', '781-176-76-96', '', '', ''),
   (4, 401, 0, 'Transport Kowalczyk', 'Transport Kowalczyk Adam Kowalczyk', 'ul. Polna 8, 60-101 Poznań', '60-101', 'Poznań', 'Polna 8', '7811767696', '', '', ''),
-  (5, 601, 0, 'Firma Budowlana DOM', 'Firma Budowlana Dom s.c.', 'ul. Mariacka 2, 40-001 Katowice', '40-001', 'Katowice', 'Mariacka 2', '9542751368', '', '', '');
+  (5, 601, 0, 'Firma Budowlana DOM', 'Firma Budowlana Dom s.c.', 'ul. Mariacka 2, 40-001 Katowice', '40-001', 'Katowice', 'Mariacka 2', '9542751368', '', '', ''),
+  (7, 601, 0, 'Firma Budowlana DOM', 'Firma Budowlana Dom s.c.', 'ul. Mariacka 2, 40-001 Katowice', '40-001', 'Katowice', 'Mariacka 2', '9542751368', '', '', '');
 
 -- Links of source 1 made for the earlier transaction (by hand: their NIP/PESEL in Mag do not match)
 INSERT INTO POWIAZANIE_PRACOWNIKA VALUES (1, 201, 2, 1);
@@ -243,7 +245,8 @@ INSERT INTO DOKUMENT_MAG VALUES
   (41, 4, 'Z', 'FakturaVAT', 'FT/2025/02/12', '2025-02-14', '2025-02-15', 401, 1845.00, 0),
   (51, 5, 'S', 'TowarMaterial', 'FV/R/2025/02/01', '2025-02-10', '2025-02-10', 601, 1000.00, 0),
   (52, 5, 'S', 'Produkt', 'FV/R/2025/02/02', '2025-02-15', '2025-02-15', 601, 2000.00, 0),
-  (53, 5, 'S', 'Usluga', 'FV/R/2025/02/03', '2025-02-20', '2025-02-20', 601, 3000.00, 0);
+  (53, 5, 'S', 'Usluga', 'FV/R/2025/02/03', '2025-02-20', '2025-02-20', 601, 3000.00, 0),
+  (71, 7, 'S', 'Usluga', 'FV/R/2025/03/01', '2025-03-10', '2025-03-10', 601, 1500.00, 0);
 
 INSERT INTO DOKUMENT_FIN_MAG VALUES
   (1, 6, 'KP/2025/01/007', '2025-01-20', 101, 1230.00, 1, 1),
