@@ -58,7 +58,21 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ComboBoxEdit : ComboBox
+    /// <summary>An editor with a drop-down list: Enter in the open list closes it and goes no further.</summary>
+    public class PopupBaseEdit : ComboBox
+    {
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Enter && DroppedDown)
+            {
+                DroppedDown = false;
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
+    public class ComboBoxEdit : PopupBaseEdit
     {
         public ComboBoxEdit() { Properties = new RepositoryItemComboBox(this); }
 
@@ -97,7 +111,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>A drop-down list of the data source's rows showing DisplayMember; EditValue is the chosen row's
     /// ValueMember.</summary>
-    public class LookUpEdit : ComboBox
+    public class LookUpEdit : PopupBaseEdit
     {
         public LookUpEdit()
         {

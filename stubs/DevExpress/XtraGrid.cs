@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DevExpress.XtraGrid
 {
     /// <summary>Shows the rows of its DataSource; like the real grid it shows no new-row line, and a click on a
-    /// row selects the whole row and raises Click.</summary>
+    /// row selects the whole row and raises Click (a click on a column header only sorts).</summary>
     public class GridControl : DataGridView
     {
         public GridControl()
@@ -27,6 +27,13 @@ namespace DevExpress.XtraGrid
         }
 
         public GridView MainView { get; private set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            MouseEventArgs mysz = e as MouseEventArgs;
+            if (mysz == null || HitTest(mysz.X, mysz.Y).Type != DataGridViewHitTestType.ColumnHeader)
+                base.OnClick(e);
+        }
 
         // The columns are made here once per data source, so that hiding and captions stay when the handle is made.
         protected override void OnDataSourceChanged(EventArgs e)
