@@ -58,12 +58,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>An editor with a drop-down list: Enter in the open list closes it and goes no further.</summary>
+    /// <summary>An editor with a drop-down list: Enter or Esc in the open list closes it and goes no further.</summary>
     public class PopupBaseEdit : ComboBox
     {
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Enter && DroppedDown)
+            if ((keyData == Keys.Enter || keyData == Keys.Escape) && DroppedDown)
             {
                 DroppedDown = false;
                 return true;
