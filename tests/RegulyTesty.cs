@@ -2,7 +2,6 @@
 // the report's closing message, and the parsing helpers with their defaults.
 using System;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.IO;
@@ -101,16 +100,12 @@ namespace ImporterMeldaFen.Tests
         }
 
         [Fact]
-        public void Kultury_ZKonfiguracjiAplikacji_BrakUstawieniaToPlPL()
+        public void Kultury_ZUstawien_BrakUstawieniaToPlPL()
         {
             Thread watek = Thread.CurrentThread;
-            watek.CurrentCulture = watek.CurrentUICulture = CultureInfo.InvariantCulture;
 
-            watek.SetCultures();
-            Assert.Equal("pl-PL", ConfigurationManager.AppSettings["Culture"]);
-            Assert.Equal(new[] { "pl-PL", "pl-PL" }, new[] { watek.CurrentCulture.Name, watek.CurrentUICulture.Name });
+            watek.SetCultures(new NameValueCollection { { "Culture", "en-US" }, { "UICulture", "" } }, "Culture", "UICulture");
 
-            watek.SetCultures(new NameValueCollection { { "Culture", "en-US" } }, "Culture", "UICulture");
             Assert.Equal(new[] { "en-US", "pl-PL" }, new[] { watek.CurrentCulture.Name, watek.CurrentUICulture.Name });
             watek.SetCultures();
         }

@@ -1,6 +1,8 @@
 // One test a job of the wizard, through GlowneOkno as Program builds it, against the KaPeR stand-in and its
 // example data (company 1: transactions 1, 2, 3 and the undetermined 4; company 2: transaction 5).
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -8,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace ImporterMeldaFen.Tests
 {
@@ -18,13 +21,36 @@ namespace ImporterMeldaFen.Tests
         [Fact]
         public void Start_PokazujeTransakcjeFirmyIBezUstalonejFirmy()
         {
-            using (Okno okno = new Okno())
+            using (SerwerKaPeR serwer = new SerwerKaPeR())
             {
-                Assert.Equal("tabPage_wyborZrodlaDanych", okno.Krok.Name);
-                GridControl firmy = okno.Pole<GridControl>("gridControl_zrodlaZdefiniowane");
-                Assert.Equal(new[] { 1, 2, 3 }, firmy.Rows.Cast<DataGridViewRow>().Select(w => (int)((DataRowView)w.DataBoundItem)["ID_TRANSAKCJI"]));
-                Assert.False(firmy.Columns["ID_TRANSAKCJI"].Visible);
-                Assert.Equal(1, okno.Pole<GridControl>("gridControl_zrodlaNieZdefiniowane").Rows.Count);
+                string krok = null;
+                int[] transakcje = null;
+                int nieustalone = 0;
+                bool ukrytaKolumnaId = false;
+                Timer zegar = new Timer { Interval = 100 };
+                zegar.Tick += (sender, e) =>
+                {
+                    zegar.Stop();
+                    GlowneOkno okno = Application.OpenForms.OfType<GlowneOkno>().Single();
+                    krok = Okno.Pole<TabControl>(okno, "tabControl1").TabPages.Cast<TabPage>().Single().Name;
+                    GridControl firmy = Okno.Pole<GridControl>(okno, "gridControl_zrodlaZdefiniowane");
+                    transakcje = firmy.Rows.Cast<DataGridViewRow>().Select(w => (int)((DataRowView)w.DataBoundItem)["ID_TRANSAKCJI"]).ToArray();
+                    ukrytaKolumnaId = !firmy.Columns["ID_TRANSAKCJI"].Visible;
+                    nieustalone = Okno.Pole<GridControl>(okno, "gridControl_zrodlaNieZdefiniowane").Rows.Count;
+                    okno.Close();
+                };
+                zegar.Start();
+                Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+
+                // as a user starts it: Program.Main with the start arguments
+                typeof(GlowneOkno).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "1", "1", "127.0.0.1," + serwer.Port, "KaPeR", "sa", "haslo", "1" } });
+
+                Assert.Equal("pl-PL", Thread.CurrentThread.CurrentCulture.Name);
+                Assert.Equal("pl-PL", Thread.CurrentThread.CurrentUICulture.Name);
+                Assert.Equal("tabPage_wyborZrodlaDanych", krok);
+                Assert.Equal(new[] { 1, 2, 3 }, transakcje);
+                Assert.True(ukrytaKolumnaId);
+                Assert.Equal(1, nieustalone);
             }
         }
 
