@@ -378,6 +378,7 @@ namespace ImporterMeldaFen
                 } catch (Exception ex)
                 {
                     XtraMessageBox.Show(string.Format("Wystąpił błąd: {0}", ex.Message), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
                 }
             }
             if (this.label_IloscPracownikowNieRozpoznanych.Text == "0")

@@ -67,11 +67,11 @@ namespace ImporterMeldaFen
 
             saveFileDialog_Niezaimportowane.Filter = "Plik tekstowy dla Excel|*.csv";
             saveFileDialog_Niezaimportowane.Title = "Zapis listy dokumentów handlowych niezaimportowanych";
-            // The dialog's result is not checked. Whether anything is written depends only on
-            // FileName being non-empty.
-            saveFileDialog_Niezaimportowane.ShowDialog();
+            // Nothing is written unless the dialog is confirmed with a non-empty FileName; a
+            // cancelled dialog keeps the earlier name, so its result is checked too.
+            DialogResult wynikDialogu = saveFileDialog_Niezaimportowane.ShowDialog();
 
-            if (saveFileDialog_Niezaimportowane.FileName != "")
+            if (wynikDialogu == DialogResult.OK && saveFileDialog_Niezaimportowane.FileName != "")
             {
                 // The writer overwrites any existing file at that path. The using block closes it
                 // even if one of the queries throws, which can leave a partly written report.
@@ -324,7 +324,7 @@ namespace ImporterMeldaFen
         {
             Prezentacja_kontrahenciPowiazanieKaperowi form = new Prezentacja_kontrahenciPowiazanieKaperowi(connection, ID_UZYTKOWNIKA_ZALOGOWANEGO, ID_MK_ZRDANYCH, PID_TRANSAKCJI);
             form.ShowDialog();
-            form.Close();
+            form.Dispose();
 
             // Runs only after the modal window returns, so it works on the state left by anything
             // done there.

@@ -31,6 +31,7 @@ namespace ImporterMeldaFen
         private List<TabPage> listTabow;
         private bool bDalej;
         private Guid identyfikator_uzycia = Guid.NewGuid();
+        private int? PID_TRANSAKCJI_Z_OZNACZONYMI_DOKUMENTAMI;
 
         /// <summary>
         /// args: id użytkownika, id firmy, serwer, baza, login, hasło, rodzaj działalności (1 KPiR, 3 ryczałt).
@@ -70,7 +71,10 @@ namespace ImporterMeldaFen
                     RozpoznanieKontrahentow();
                     break;
                 case KrokImportu.TAB_KONFIGURACJAIMPORTU:
-                    PrezentacjaDokumentow_zapytaniaDoBazyDanych.OznaczWszystkieDokumentyJakoDoImportu(connection, ID_UZYTKOWNIKA_ZALOGOWANEGO, identyfikator_uzycia, ID_MK_ZRDANYCH, PID_TRANSAKCJI);
+                    // dokumenty transakcji oznacza się raz; powrót do kroku zostawia wybór użytkownika
+                    if (PID_TRANSAKCJI_Z_OZNACZONYMI_DOKUMENTAMI != PID_TRANSAKCJI)
+                        PrezentacjaDokumentow_zapytaniaDoBazyDanych.OznaczWszystkieDokumentyJakoDoImportu(connection, ID_UZYTKOWNIKA_ZALOGOWANEGO, identyfikator_uzycia, ID_MK_ZRDANYCH, PID_TRANSAKCJI);
+                    PID_TRANSAKCJI_Z_OZNACZONYMI_DOKUMENTAMI = PID_TRANSAKCJI;
                     PobranieKonfiguracji();
                     break;
                 case KrokImportu.TAB_IMPORTOWANIE:

@@ -22,12 +22,12 @@ namespace ImporterMeldaFen
                 SqlParameter IdTransakcji_parameter = new SqlParameter();
                 IdTransakcji_parameter.ParameterName = "@ID_TRANSAKCJI";
                 IdTransakcji_parameter.SqlDbType = SqlDbType.Int;
-                IdTransakcji_parameter.Value = PID_TRANSAKCJI;
+                IdTransakcji_parameter.Value = (object)PID_TRANSAKCJI ?? DBNull.Value;
 
                 SqlParameter ID_MK_ZRDANYCH_parameter = new SqlParameter();
                 ID_MK_ZRDANYCH_parameter.ParameterName = "@ID_MK_ZRDANYCH";
                 ID_MK_ZRDANYCH_parameter.SqlDbType = SqlDbType.Int;
-                ID_MK_ZRDANYCH_parameter.Value = ID_MK_ZRDANYCH;
+                ID_MK_ZRDANYCH_parameter.Value = (object)ID_MK_ZRDANYCH ?? DBNull.Value;
 
                 SqlParameter ID_UZYTKOWNIKA_ZALOGOWANEGO_parameter = new SqlParameter();
                 ID_UZYTKOWNIKA_ZALOGOWANEGO_parameter.ParameterName = "@ID_UZYTKOWNIKA_ZALOGOWANEGO";
@@ -68,12 +68,12 @@ namespace ImporterMeldaFen
                 SqlParameter IdTransakcji_parameter = new SqlParameter();
                 IdTransakcji_parameter.ParameterName = "@ID_TRANSAKCJI";
                 IdTransakcji_parameter.SqlDbType = SqlDbType.Int;
-                IdTransakcji_parameter.Value = PID_TRANSAKCJI;
+                IdTransakcji_parameter.Value = (object)PID_TRANSAKCJI ?? DBNull.Value;
 
                 SqlParameter ID_MK_ZRDANYCH_parameter = new SqlParameter();
                 ID_MK_ZRDANYCH_parameter.ParameterName = "@ID_MK_ZRDANYCH";
                 ID_MK_ZRDANYCH_parameter.SqlDbType = SqlDbType.Int;
-                ID_MK_ZRDANYCH_parameter.Value = ID_MK_ZRDANYCH;
+                ID_MK_ZRDANYCH_parameter.Value = (object)ID_MK_ZRDANYCH ?? DBNull.Value;
 
                 SqlParameter ID_UZYTKOWNIKA_ZALOGOWANEGO_parameter = new SqlParameter();
                 ID_UZYTKOWNIKA_ZALOGOWANEGO_parameter.ParameterName = "@ID_UZYTKOWNIKA_ZALOGOWANEGO";
@@ -122,12 +122,12 @@ namespace ImporterMeldaFen
                 SqlParameter IdTransakcji_parameter = new SqlParameter();
                 IdTransakcji_parameter.ParameterName = "@ID_TRANSAKCJI";
                 IdTransakcji_parameter.SqlDbType = SqlDbType.Int;
-                IdTransakcji_parameter.Value = PID_TRANSAKCJI;
+                IdTransakcji_parameter.Value = (object)PID_TRANSAKCJI ?? DBNull.Value;
 
                 SqlParameter ID_MK_ZRDANYCH_parameter = new SqlParameter();
                 ID_MK_ZRDANYCH_parameter.ParameterName = "@ID_MK_ZRDANYCH";
                 ID_MK_ZRDANYCH_parameter.SqlDbType = SqlDbType.Int;
-                ID_MK_ZRDANYCH_parameter.Value = ID_MK_ZRDANYCH;
+                ID_MK_ZRDANYCH_parameter.Value = (object)ID_MK_ZRDANYCH ?? DBNull.Value;
 
                 SqlParameter ID_UZYTKOWNIKA_ZALOGOWANEGO_parameter = new SqlParameter();
                 ID_UZYTKOWNIKA_ZALOGOWANEGO_parameter.ParameterName = "@ID_UZYTKOWNIKA_ZALOGOWANEGO";
@@ -142,7 +142,7 @@ namespace ImporterMeldaFen
                 SqlParameter id_dokumentu_parameter = new SqlParameter();
                 id_dokumentu_parameter.ParameterName = "@id_dokumentu";
                 id_dokumentu_parameter.SqlDbType = SqlDbType.Int;
-                id_dokumentu_parameter.Value = id_dokumentu;
+                id_dokumentu_parameter.Value = (object)id_dokumentu ?? DBNull.Value;
 
                 command.Parameters.Add(IdTransakcji_parameter);
                 command.Parameters.Add(ID_MK_ZRDANYCH_parameter);

@@ -24,7 +24,7 @@ namespace ImporterMeldaFen
                 SqlParameter ID_MK_ZRDANYCH_parameter = new SqlParameter();
                 ID_MK_ZRDANYCH_parameter.ParameterName = "@ID_MK_ZRDANYCH";
                 ID_MK_ZRDANYCH_parameter.SqlDbType = SqlDbType.Int;
-                ID_MK_ZRDANYCH_parameter.Value = ID_MK_ZRDANYCH;
+                ID_MK_ZRDANYCH_parameter.Value = (object)ID_MK_ZRDANYCH ?? DBNull.Value;
 
                 command.Parameters.Add(ID_MK_ZRDANYCH_parameter);
 
@@ -54,12 +54,12 @@ namespace ImporterMeldaFen
                 SqlParameter ID_MK_ZRDANYCH_parameter = new SqlParameter();
                 ID_MK_ZRDANYCH_parameter.ParameterName = "@ID_MK_ZRDANYCH";
                 ID_MK_ZRDANYCH_parameter.SqlDbType = SqlDbType.Int;
-                ID_MK_ZRDANYCH_parameter.Value = ID_MK_ZRDANYCH;
+                ID_MK_ZRDANYCH_parameter.Value = (object)ID_MK_ZRDANYCH ?? DBNull.Value;
 
                 SqlParameter id_mk_kontrahent_parameter = new SqlParameter();
                 id_mk_kontrahent_parameter.ParameterName = "@ID_KONTRAHENTA";
                 id_mk_kontrahent_parameter.SqlDbType = SqlDbType.Int;
-                id_mk_kontrahent_parameter.Value = ID_KONTRAHENTA;
+                id_mk_kontrahent_parameter.Value = (object)ID_KONTRAHENTA ?? DBNull.Value;
 
                 command.Parameters.Add(ID_MK_ZRDANYCH_parameter);
                 command.Parameters.Add(id_mk_kontrahent_parameter);
@@ -86,7 +86,7 @@ namespace ImporterMeldaFen
                 SqlParameter ID_MK_ZRDANYCH_parameter = new SqlParameter();
                 ID_MK_ZRDANYCH_parameter.ParameterName = "@ID_MK_ZRDANYCH";
                 ID_MK_ZRDANYCH_parameter.SqlDbType = SqlDbType.Int;
-                ID_MK_ZRDANYCH_parameter.Value = ID_MK_ZRDANYCH;
+                ID_MK_ZRDANYCH_parameter.Value = (object)ID_MK_ZRDANYCH ?? DBNull.Value;
 
                 command.Parameters.Add(ID_MK_ZRDANYCH_parameter);
 

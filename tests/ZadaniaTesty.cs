@@ -115,6 +115,20 @@ namespace ImporterMeldaFen.Tests
             using (Okno okno = new Okno())
             {
                 okno.WybierzTransakcje(0);
+
+                // the connection lost while adding: one error box and the loop stops; it is back when the box closes
+                SqlConnection polaczenie = okno.Pole<SqlConnection>("connection");
+                polaczenie.Close();
+                Timer powrot = new Timer { Interval = 50 };
+                powrot.Tick += (sender, e) => { if (okno.Komunikaty.Count > 0 && polaczenie.State == ConnectionState.Closed) polaczenie.Open(); };
+                powrot.Start();
+                okno.Kliknij("button_utworzWszystkichPracownikowJakoNowych");
+                okno.CzekajNa(() => polaczenie.State == ConnectionState.Open);
+                powrot.Stop();
+                Assert.StartsWith("Wystąpił błąd: ", okno.Komunikaty.Single());
+                Assert.Equal("2", okno.Tekst("label_IloscPracownikowNieRozpoznanych"));
+                okno.Komunikaty.Clear();
+
                 okno.Kliknij("button_utworzWszystkichPracownikowJakoNowych");
 
                 Assert.Equal(new[] { "Wszyscy pracownicy zostali powiązani." }, okno.Komunikaty);
@@ -260,6 +274,9 @@ namespace ImporterMeldaFen.Tests
                     Okno.Pole<Button>(dialog, "button_Zamknij").PerformClick();
                 });
                 okno.Kliknij("button_wyborDokumentow");
+                // back and on again: the step comes back with the choice kept
+                okno.Klawisz(Keys.F2);
+                Assert.Equal("tabPage_konfiguracjaImportu", okno.Krok.Name);
 
                 okno.Importuj();
 
@@ -309,6 +326,12 @@ namespace ImporterMeldaFen.Tests
                 Assert.Contains("FZ/2025/044;", wiersze[9]);
                 Assert.Equal(10, wiersze.Length);
                 Assert.Equal(new[] { "Istnieją nieprawidłowości w zaimportowanych danych i/lub część danych jest importowana kolejny raz." }, okno.Komunikaty);
+
+                // cancelled after a save: the earlier name stays in the dialog, and nothing is written to it
+                okno.PodczasDialogu(dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+                okno.Kliknij("button_Niezaimportowane");
+                Assert.False(File.Exists(plik));
+                Assert.Single(okno.Komunikaty);
             }
         }
 
