@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -127,6 +128,10 @@ namespace ImporterMeldaFen.Tests
             Assert.Equal(new DateTime(2025, 2, 28), ustawienia.GetNullableDateTime("Data", null));
             Assert.Null(ustawienia.GetNullableDateTime("Zla", null));
             Assert.Equal("domyślna", ustawienia.GetString("Pusta", "domyślna"));
+
+            // a value with a quote and a semicolon reads back whole from a connection string
+            string haslo = "ha\"slo;1 2";
+            Assert.Equal(haslo, new SqlConnectionStringBuilder("Password=" + Strings.GetSafeConnectionStringValue(haslo)).Password);
         }
 
         [Fact]

@@ -92,7 +92,7 @@ namespace ImporterMeldaFen.Common.Helpers
                 value.Contains(';') ||
                 ContainsWhiteSpaceCharacter(value))
             {
-                return string.Format("\"{0}\"", value);
+                return string.Format("\"{0}\"", value.Replace("\"", "\"\""));
             }
             else
             {
@@ -164,8 +164,7 @@ namespace ImporterMeldaFen.Common.Helpers
 
                 if (entryAssembly != null)
                 {
-                    string executableName = Path.GetFileName(entryAssembly.
-                        Location);
+                    string executableName = entryAssembly.Location;
 
                     configuration = ConfigurationManager.
                         OpenExeConfiguration(executableName);
@@ -290,8 +289,8 @@ namespace ImporterMeldaFen.Common.Helpers
         {
             if ((text.Length % 2) != 0)
             {
-                throw new ArgumentException(
-                    "Hex string '{0}' length is not a multiple of 2", text);
+                throw new ArgumentException(string.Format(
+                    "Hex string '{0}' length is not a multiple of 2", text), "text");
             }
 
             byte[] result = new byte[text.Length / 2];
@@ -302,8 +301,8 @@ namespace ImporterMeldaFen.Common.Helpers
                     System.Globalization.NumberStyles.HexNumber, null, 
                     out result[i]))
                 {
-                    throw new ArgumentException("{0} is not a hex string",
-                        text);
+                    throw new ArgumentException(string.Format(
+                        "{0} is not a hex string", text), "text");
                 }
             }
 
@@ -490,6 +489,7 @@ namespace ImporterMeldaFen.Common.Helpers
             }
             catch (Exception)
             {
+                xmlDocument = null;
             }
 
             return xmlDocument;
