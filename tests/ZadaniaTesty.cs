@@ -1,5 +1,6 @@
 // One test a job of the wizard, through GlowneOkno as Program builds it, against the KaPeR stand-in and its
 // example data (company 1: transactions 1, 2, 3 and the undetermined 4; company 2: transaction 5).
+using System;
 using System.Data;
 using System.Globalization;
 using System.Threading;
@@ -310,8 +311,9 @@ namespace ImporterMeldaFen.Tests
                 okno.WybierzTransakcje(2);
                 okno.Importuj();
                 string plik = Path.Combine(Path.GetTempPath(), "niezaimportowane_" + okno.Serwer.Port + ".csv");
+                Action<Form> anuluj = dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
 
-                okno.PodczasDialogu(dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+                okno.PodczasDialogu(anuluj);
                 okno.Kliknij("button_Niezaimportowane");
                 Assert.False(File.Exists(plik));
                 Assert.Empty(okno.Komunikaty);
@@ -327,8 +329,8 @@ namespace ImporterMeldaFen.Tests
                 Assert.Equal(10, wiersze.Length);
                 Assert.Equal(new[] { "Istnieją nieprawidłowości w zaimportowanych danych i/lub część danych jest importowana kolejny raz." }, okno.Komunikaty);
 
-                // cancelled after a save: the earlier name stays in the dialog, and nothing is written to it
-                okno.PodczasDialogu(dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+                // cancelled after a save: nothing is written to the earlier file
+                okno.PodczasDialogu(anuluj);
                 okno.Kliknij("button_Niezaimportowane");
                 Assert.False(File.Exists(plik));
                 Assert.Single(okno.Komunikaty);
