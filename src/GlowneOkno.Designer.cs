@@ -1734,7 +1734,7 @@ namespace ImporterMeldaFen
             this.bWstecz.TabIndex = 1;
             this.bWstecz.Text = "< Wstecz";
             this.bWstecz.UseVisualStyleBackColor = true;
-            this.bWstecz.Click += new System.EventHandler(this.button2_Click);
+            this.bWstecz.Click += new System.EventHandler(this.bWstecz_Click);
             // 
             // bImportuj
             // 
@@ -1744,7 +1744,7 @@ namespace ImporterMeldaFen
             this.bImportuj.TabIndex = 2;
             this.bImportuj.Text = "Dalej >";
             this.bImportuj.UseVisualStyleBackColor = true;
-            this.bImportuj.Click += new System.EventHandler(this.button3_Click);
+            this.bImportuj.Click += new System.EventHandler(this.bImportuj_Click);
             // 
             // bZamkniej
             // 
@@ -1754,7 +1754,7 @@ namespace ImporterMeldaFen
             this.bZamkniej.TabIndex = 3;
             this.bZamkniej.Text = "Zamknij";
             this.bZamkniej.UseVisualStyleBackColor = true;
-            this.bZamkniej.Click += new System.EventHandler(this.button4_Click);
+            this.bZamkniej.Click += new System.EventHandler(this.bZamkniej_Click);
             // 
             // saveFileDialog_Niezaimportowane
             // 

@@ -177,11 +177,11 @@ namespace ImporterMeldaFen
             cmd1.Connection = connection;
             cmd1.CommandText = "[dbo].[KP_import_pobierz_liste_rejestrow_VAT_dla_sprzedazowy_korygujacy]";
             cmd1.CommandType = System.Data.CommandType.StoredProcedure;
-            SqlParameter pGODZINA = new SqlParameter();
-            pGODZINA.ParameterName = "@ID_FIRMY_MIDETIA";
-            pGODZINA.SqlDbType = System.Data.SqlDbType.Int;
-            pGODZINA.Value = ID_FIRMY_MIDETIA;
-            cmd1.Parameters.Add(pGODZINA);
+            SqlParameter pID_FIRMY_MIDETIA1 = new SqlParameter();
+            pID_FIRMY_MIDETIA1.ParameterName = "@ID_FIRMY_MIDETIA";
+            pID_FIRMY_MIDETIA1.SqlDbType = System.Data.SqlDbType.Int;
+            pID_FIRMY_MIDETIA1.Value = ID_FIRMY_MIDETIA;
+            cmd1.Parameters.Add(pID_FIRMY_MIDETIA1);
             SqlDataReader reader1 = cmd1.ExecuteReader();
             DataTable table1 = new DataTable();
             table1.Load(reader1);
@@ -201,11 +201,11 @@ namespace ImporterMeldaFen
             cmd2.Connection = connection;
             cmd2.CommandText = "[dbo].[KP_import_pobierz_liste_rejestrow_VAT_dla_zakupowy_pierwotny]";
             cmd2.CommandType = System.Data.CommandType.StoredProcedure;
-            SqlParameter pGODZINA1 = new SqlParameter();
-            pGODZINA1.ParameterName = "@ID_FIRMY_MIDETIA";
-            pGODZINA1.SqlDbType = System.Data.SqlDbType.Int;
-            pGODZINA1.Value = ID_FIRMY_MIDETIA;
-            cmd2.Parameters.Add(pGODZINA1);
+            SqlParameter pID_FIRMY_MIDETIA2 = new SqlParameter();
+            pID_FIRMY_MIDETIA2.ParameterName = "@ID_FIRMY_MIDETIA";
+            pID_FIRMY_MIDETIA2.SqlDbType = System.Data.SqlDbType.Int;
+            pID_FIRMY_MIDETIA2.Value = ID_FIRMY_MIDETIA;
+            cmd2.Parameters.Add(pID_FIRMY_MIDETIA2);
             SqlDataReader reader2= cmd2.ExecuteReader();
             DataTable table2 = new DataTable();
             table2.Load(reader2);
@@ -225,11 +225,11 @@ namespace ImporterMeldaFen
             cmd3.Connection = connection;
             cmd3.CommandText = "[dbo].[KP_import_pobierz_liste_rejestrow_VAT_dla_zakupowy_korygujacy]";
             cmd3.CommandType = System.Data.CommandType.StoredProcedure;
-            SqlParameter pGODZINA2 = new SqlParameter();
-            pGODZINA2.ParameterName = "@ID_FIRMY_MIDETIA";
-            pGODZINA2.SqlDbType = System.Data.SqlDbType.Int;
-            pGODZINA2.Value = ID_FIRMY_MIDETIA;
-            cmd3.Parameters.Add(pGODZINA2);
+            SqlParameter pID_FIRMY_MIDETIA3 = new SqlParameter();
+            pID_FIRMY_MIDETIA3.ParameterName = "@ID_FIRMY_MIDETIA";
+            pID_FIRMY_MIDETIA3.SqlDbType = System.Data.SqlDbType.Int;
+            pID_FIRMY_MIDETIA3.Value = ID_FIRMY_MIDETIA;
+            cmd3.Parameters.Add(pID_FIRMY_MIDETIA3);
             SqlDataReader reader3 = cmd3.ExecuteReader();
             DataTable table3 = new DataTable();
             table3.Load(reader3);
@@ -322,19 +322,19 @@ namespace ImporterMeldaFen
         {
             if (e.KeyCode == Keys.F2 && bWstecz.Enabled == true)
             {
-                this.button2_Click(sender, e);
+                this.bWstecz_Click(sender, e);
                 return;
             }
 
             if (e.KeyCode == Keys.Enter && bImportuj.Enabled == true)
             {
-                this.button3_Click(sender, e);
+                this.bImportuj_Click(sender, e);
                 return;
             }
 
             if (e.KeyCode == Keys.Escape && bZamkniej.Enabled == true)
             {
-                this.button4_Click(sender, e);
+                this.bZamkniej_Click(sender, e);
                 return;
             }
         }

@@ -123,9 +123,9 @@ namespace ImporterMeldaFen
                     sw.WriteLine(";");
 
                     // Second section: financial documents, same layout as the first.
-                    DataTable dtDokSprzedazyWyslane = PobierzDaneDokFinansowychNiezaimportowanych();
+                    DataTable dtDokFinansowe = PobierzDaneDokFinansowychNiezaimportowanych();
 
-                    if (dtDokSprzedazyWyslane.Rows.Count == 0)
+                    if (dtDokFinansowe.Rows.Count == 0)
                     {
                         sw.WriteLine("Wszystkie dokumenty finansowe z pliku XML zimportowano.");
                         czyWszystkoZostaloZaimportowane = czyWszystkoZostaloZaimportowane + 2;
@@ -133,14 +133,14 @@ namespace ImporterMeldaFen
                     else
                     {
                         string line = "";
-                        foreach (DataColumn dc in dtDokSprzedazyWyslane.Columns)
+                        foreach (DataColumn dc in dtDokFinansowe.Columns)
                         {
                             line = line + dc.ColumnName.ToString() + ";";
                         }
                         sw.WriteLine(line);
                         line = "";
 
-                        foreach (DataRow dr in dtDokSprzedazyWyslane.Rows)
+                        foreach (DataRow dr in dtDokFinansowe.Rows)
                         {
                             foreach (var a in dr.ItemArray)
                             {

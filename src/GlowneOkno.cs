@@ -107,13 +107,13 @@ namespace ImporterMeldaFen
         }
 
         //Wstecz, F2
-        private void button2_Click(object sender, EventArgs e)
+        private void bWstecz_Click(object sender, EventArgs e)
         {
             PokazKrok(iWskaznikAktualniePrezentowanegoTaba - 1);
         }
 
         //Dalej / Importuj, Enter
-        private void button3_Click(object sender, EventArgs e)
+        private void bImportuj_Click(object sender, EventArgs e)
         {
             if (iWskaznikAktualniePrezentowanegoTaba == (int)KrokImportu.TAB_WYBORZRODLADANYCH && PID_TRANSAKCJI == null)
             {
@@ -124,7 +124,7 @@ namespace ImporterMeldaFen
         }
 
         //Zamknij, Esc
-        private void button4_Click(object sender, EventArgs e)
+        private void bZamkniej_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -9,7 +9,7 @@ namespace ImporterMeldaFen
 {
     internal class PrezentacjaDokumentow_zapytaniaDoBazyDanych
     {
-        public static void OznaczWszystkieDokumentyJakoDoImportu(SqlConnection connection, int id_uzytkownika_zalogowanego, Guid identyfikator_uzytkownika, int? ID_MK_ZRDANYCH, int? PID_TRANSAKCJI)
+        public static void OznaczWszystkieDokumentyJakoDoImportu(SqlConnection connection, int id_uzytkownika_zalogowanego, Guid identyfikator_uzycia, int? ID_MK_ZRDANYCH, int? PID_TRANSAKCJI)
         {
             try
             {
@@ -37,7 +37,7 @@ namespace ImporterMeldaFen
                 SqlParameter identyfikator_uzycia_parameter = new SqlParameter();
                 identyfikator_uzycia_parameter.ParameterName = "@identyfikator_uzycia";
                 identyfikator_uzycia_parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                identyfikator_uzycia_parameter.Value = identyfikator_uzytkownika;
+                identyfikator_uzycia_parameter.Value = identyfikator_uzycia;
 
                 command.Parameters.Add(IdTransakcji_parameter);
                 command.Parameters.Add(ID_MK_ZRDANYCH_parameter);
@@ -52,7 +52,7 @@ namespace ImporterMeldaFen
             }
         }
 
-        public static DataTable PobierzDokumentyDanegoTypu(SqlConnection connection, int id_uzytkownika_zalogowanego, Guid identyfikator_uzytkownika, int? ID_MK_ZRDANYCH, int? PID_TRANSAKCJI, string typ_dokumentu)
+        public static DataTable PobierzDokumentyDanegoTypu(SqlConnection connection, int id_uzytkownika_zalogowanego, Guid identyfikator_uzycia, int? ID_MK_ZRDANYCH, int? PID_TRANSAKCJI, string typ_dokumentu)
         {
             DataTable TabelaDokumentow = new DataTable();
 
@@ -88,7 +88,7 @@ namespace ImporterMeldaFen
                 SqlParameter identyfikator_uzycia_parameter = new SqlParameter();
                 identyfikator_uzycia_parameter.ParameterName = "@identyfikator_uzycia";
                 identyfikator_uzycia_parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                identyfikator_uzycia_parameter.Value = identyfikator_uzytkownika;
+                identyfikator_uzycia_parameter.Value = identyfikator_uzycia;
 
                 command.Parameters.Add(IdTransakcji_parameter);
                 command.Parameters.Add(ID_MK_ZRDANYCH_parameter);
@@ -108,7 +108,7 @@ namespace ImporterMeldaFen
             return TabelaDokumentow;
         }
 
-        public static void ZmienOznaczenieDokumentuImportLubNieImport(SqlConnection connection, int id_uzytkownika_zalogowanego, Guid identyfikator_uzytkownika, int? ID_MK_ZRDANYCH, int? PID_TRANSAKCJI, int? id_dokumentu)
+        public static void ZmienOznaczenieDokumentuImportLubNieImport(SqlConnection connection, int id_uzytkownika_zalogowanego, Guid identyfikator_uzycia, int? ID_MK_ZRDANYCH, int? PID_TRANSAKCJI, int? id_dokumentu)
         {
             try
             {
@@ -137,7 +137,7 @@ namespace ImporterMeldaFen
                 SqlParameter identyfikator_uzycia_parameter = new SqlParameter();
                 identyfikator_uzycia_parameter.ParameterName = "@identyfikator_uzycia";
                 identyfikator_uzycia_parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                identyfikator_uzycia_parameter.Value = identyfikator_uzytkownika;
+                identyfikator_uzycia_parameter.Value = identyfikator_uzycia;
 
                 SqlParameter id_dokumentu_parameter = new SqlParameter();
                 id_dokumentu_parameter.ParameterName = "@id_dokumentu";

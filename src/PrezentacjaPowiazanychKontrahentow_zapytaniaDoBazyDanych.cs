@@ -10,7 +10,7 @@ namespace ImporterMeldaFen
     {
         public static DataTable PobierzPowiazanychKontrahentow(SqlConnection connection, int? ID_MK_ZRDANYCH)
         {
-            DataTable TabelaDokumentow = new DataTable();
+            DataTable TabelaKontrahentow = new DataTable();
 
             try
             {
@@ -29,7 +29,7 @@ namespace ImporterMeldaFen
                 command.Parameters.Add(ID_MK_ZRDANYCH_parameter);
 
                 SqlDataReader dr = command.ExecuteReader();
-                TabelaDokumentow.Load(dr);
+                TabelaKontrahentow.Load(dr);
                 dr.Close();
             }
             catch (Exception ex)
@@ -37,7 +37,7 @@ namespace ImporterMeldaFen
                 XtraMessageBox.Show(string.Format("Wystąpił błąd: {0}", ex.Message), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return TabelaDokumentow;
+            return TabelaKontrahentow;
         }
 
         public static void RozepnijPowiazanieKontrahentow(SqlConnection connection, int? ID_MK_ZRDANYCH, int? ID_KONTRAHENTA)
