@@ -341,7 +341,7 @@ namespace ImporterMeldaFen
 
         private void button_OdrzucImport_Click(object sender, EventArgs e)
         {
-            if (  iWskaznikAktualniePrezentowanegoTaba == 0 && PID_TRANSAKCJI != null )
+            if (  iWskaznikAktualniePrezentowanegoTaba == (int)KrokImportu.TAB_WYBORZRODLADANYCH && PID_TRANSAKCJI != null )
             {
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandTimeout = 3600000;

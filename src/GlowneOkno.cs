@@ -97,7 +97,7 @@ namespace ImporterMeldaFen
             tabControl1.TabPages.Remove(listTabow[iWskaznikAktualniePrezentowanegoTaba]);
             iWskaznikAktualniePrezentowanegoTaba = iKrok;
             tabControl1.TabPages.Add(listTabow[iWskaznikAktualniePrezentowanegoTaba]);
-            bWstecz.Enabled = iWskaznikAktualniePrezentowanegoTaba > 0;
+            bWstecz.Enabled = iWskaznikAktualniePrezentowanegoTaba > (int)KrokImportu.TAB_WYBORZRODLADANYCH;
             ZaladowanieAktualnegoTaba();
         }
 
@@ -796,13 +796,13 @@ namespace ImporterMeldaFen
 
         private void WyswietlPodsumowanie()
         {
-            if (iWskaznikAktualniePrezentowanegoTaba == 4)
+            if (iWskaznikAktualniePrezentowanegoTaba == (int)KrokImportu.TAB_IMPORTOWANIE)
             {
                 tabControl1.TabPages.Remove(listTabow[iWskaznikAktualniePrezentowanegoTaba]);
 
                 bImportuj.Enabled = false;
                 bWstecz.Enabled = false;
-                iWskaznikAktualniePrezentowanegoTaba = 5;
+                iWskaznikAktualniePrezentowanegoTaba = (int)KrokImportu.TAB_IMPORTPODSUMOWANIE;
                 tabControl1.TabPages.Add(listTabow[iWskaznikAktualniePrezentowanegoTaba]);
                 bDalej = true;
                 ZaladowanieAktualnegoTaba();
