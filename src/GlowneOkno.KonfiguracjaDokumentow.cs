@@ -291,7 +291,6 @@ namespace ImporterMeldaFen
             
         private string getConnectionString(string[] argumentyUruchomienioweProgramu)
         {
-            string connectionString;
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
             builder.DataSource  = argumentyUruchomienioweProgramu[2];
             builder.InitialCatalog = argumentyUruchomienioweProgramu[3];
@@ -299,8 +298,7 @@ namespace ImporterMeldaFen
             builder.Password = argumentyUruchomienioweProgramu[5];
             builder.IntegratedSecurity = builder.UserID == "" && builder.Password==""  ? true : false; 
 
-            connectionString = builder.ConnectionString;
-            return connectionString;
+            return builder.ConnectionString;
         }
 
         private void backgroundWorker_ImportuDokumentow_DoWork(object sender, DoWorkEventArgs e)

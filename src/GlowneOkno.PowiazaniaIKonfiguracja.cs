@@ -355,7 +355,7 @@ namespace ImporterMeldaFen
             int[] selectedRows = ((GridView)this.gridControl_PracownicyWKaPeRze.MainView).GetSelectedRows();
             // GetSelectedRows returns an empty array when nothing is selected, and this check
             // keeps selectedRows[0] from throwing.
-            if (Enumerable.Count<int>(selectedRows) > 0)
+            if (selectedRows.Count() > 0)
             {
                 DataRowView row = (DataRowView)((GridView)this.gridControl_PracownicyWKaPeRze.MainView).GetRow(selectedRows[0]);
                 // The cell is turned into text with ToString and then converted by
@@ -372,7 +372,7 @@ namespace ImporterMeldaFen
         public void PobierzIdKontrahentaKaperowegoZListyKontrahentow()
         {
             int[] selectedRows = ((GridView)this.gridControl_KontrahenciWKaPeRze.MainView).GetSelectedRows();
-            if (Enumerable.Count<int>(selectedRows) > 0)
+            if (selectedRows.Count() > 0)
             {
                 DataRowView row = (DataRowView)((GridView)this.gridControl_KontrahenciWKaPeRze.MainView).GetRow(selectedRows[0]);
                 this.ID_KONTRAHENTA_MIDETIA = MSSQLHelper.GetNullableInt32(row["ID_KONTRAHENTA"].ToString(), null);
@@ -542,10 +542,8 @@ namespace ImporterMeldaFen
         /// </summary>
         private void ZaladujListeWComboBoxEditSprzedarzy(ComboBoxEdit paComboBoxEdit)
         {
-            int? nullable = this.ID_RODZAJ_DZIALALNOSCI;
-            // GetValueOrDefault turns null into 0 and HasValue is false for null, so null never
-            // matches; the test behaves like ID_RODZAJ_DZIALALNOSCI == 3.
-            if ((nullable.GetValueOrDefault() == 3) && nullable.HasValue)
+            // A null ID_RODZAJ_DZIALALNOSCI never equals 3.
+            if (this.ID_RODZAJ_DZIALALNOSCI == 3)
             {
                 // The tabs are removed before the procedure runs, so they stay removed even if the
                 // query below throws.
@@ -589,9 +587,8 @@ namespace ImporterMeldaFen
             }
             else
             {
-                nullable = this.ID_RODZAJ_DZIALALNOSCI;
                 // The same null-safe equality check as above, this time against 1.
-                if ((nullable.GetValueOrDefault() == 1) && nullable.HasValue)
+                if (this.ID_RODZAJ_DZIALALNOSCI == 1)
                 {
                     this.tabControl_konfiguracja.TabPages.Remove(this.tabPage_konfiguracja_zdarzeniaGospodarczeSprzedazDlaRyczaltu);
                     ComboBoxItemCollection items2 = paComboBoxEdit.Properties.Items;

@@ -9,7 +9,6 @@
  * by hand, either stage calls PrzejdzDoNastepnegoKroku, and all calls share one connection field
  * that is closed when the form closes.
  */
-using DevExpress.XtraGrid.Columns;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -54,11 +53,11 @@ namespace ImporterMeldaFen
             // selects a transaction.
             gridControl_zrodlaZdefiniowane.DataSource = table;
 
-            ((gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[0] as GridColumn).Visible = false;
-            ((gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[1] as GridColumn).Visible = false;
-            ((gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[2] as GridColumn).Visible = false;
-            ((gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[3] as GridColumn).Visible = false;
-            ((gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns["CZY_WSPOLNA_BAZA"] as GridColumn).Visible = false;
+            (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[0].Visible = false;
+            (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[1].Visible = false;
+            (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[2].Visible = false;
+            (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[3].Visible = false;
+            (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns["CZY_WSPOLNA_BAZA"].Visible = false;
             (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).OptionsBehavior.ReadOnly = true;
             (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
             (gridControl_zrodlaZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleIfExpanded;
@@ -95,11 +94,11 @@ namespace ImporterMeldaFen
             // procedures must keep their columns in the same leading order.
             gridControl_zrodlaNieZdefiniowane.DataSource = table2;
 
-            ((gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[0] as GridColumn).Visible = false;
-            ((gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[1] as GridColumn).Visible = false;
-            ((gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[2] as GridColumn).Visible = false;
-            ((gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[3] as GridColumn).Visible = false;
-            ((gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns["CZY_WSPOLNA_BAZA"] as GridColumn).Visible = false;
+            (gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[0].Visible = false;
+            (gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[1].Visible = false;
+            (gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[2].Visible = false;
+            (gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns[3].Visible = false;
+            (gridControl_zrodlaNieZdefiniowane.MainView as DevExpress.XtraGrid.Views.Grid.GridView).Columns["CZY_WSPOLNA_BAZA"].Visible = false;
         }
 
 
