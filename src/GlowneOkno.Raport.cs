@@ -98,7 +98,7 @@ namespace ImporterMeldaFen
                         string line = "";
                         foreach (DataColumn dc in dtDokHandlowe.Columns)
                         {
-                            line = line + dc.ColumnName.ToString() + ";";
+                            line = line + dc.ColumnName + ";";
                         }
                         sw.WriteLine(line);
                         line = "";
@@ -135,7 +135,7 @@ namespace ImporterMeldaFen
                         string line = "";
                         foreach (DataColumn dc in dtDokFinansowe.Columns)
                         {
-                            line = line + dc.ColumnName.ToString() + ";";
+                            line = line + dc.ColumnName + ";";
                         }
                         sw.WriteLine(line);
                         line = "";
@@ -172,7 +172,7 @@ namespace ImporterMeldaFen
                         string line = "";
                         foreach (DataColumn dc in dtDokHandlowehZaimportowanychZDatamiWRoznychOkresach.Columns)
                         {
-                            line = line + dc.ColumnName.ToString() + ";";
+                            line = line + dc.ColumnName + ";";
                         }
                         sw.WriteLine(line);
                         line = "";

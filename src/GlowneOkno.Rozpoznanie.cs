@@ -396,7 +396,7 @@ namespace ImporterMeldaFen
                 label_kontrahentNAZWA_PELNA.Text = NAZWA_PELNA;
                 label_kontrahentMIEJSCOWOSC.Text = MIEJSCOWOSC;
                 label_kontrahentULICA_LOKAL.Text = ULICA_LOKAL;
-                label_kontrahentNIP.Text = NIP.ToString();
+                label_kontrahentNIP.Text = NIP;
                 label_kontrahentPESEL.Text = PESEL;
                 labelnipjst.Text = NIPJST;
                 labelnazwajst.Text = NAZWAJST;
