@@ -1,4 +1,4 @@
-// Tests of the rules the jobs rest on: the JST labels, the ryczałt rate mapping, the configuration check boxes,
+// Tests of the rules the wizard rests on: the JST labels, the ryczałt rate mapping, the configuration check boxes,
 // the report's closing message, and the parsing helpers with their defaults.
 using System;
 using System.Collections.Specialized;
@@ -81,7 +81,7 @@ namespace ImporterMeldaFen.Tests
                 okno.WybierzTransakcje(wiersz);
                 if (okno.Krok.Name == "tabPage_rozpoznaniePracownikow")
                 {
-                    // transaction 1: employees and contractors matched as the job tests do
+                    // transaction 1: employees and contractors matched as in ZadaniaTesty
                     okno.Kliknij("button_utworzWszystkichPracownikowJakoNowych");
                     okno.Kliknij("button_KontrahentDodajNowy");
                     okno.KliknijWiersz("gridControl_KontrahenciWKaPeRze", 0);

@@ -1,4 +1,4 @@
-// One test a job of the wizard, through GlowneOkno as Program builds it, against the KaPeR stand-in and its
+// One test for each thing the wizard does, through GlowneOkno as Program builds it, against the KaPeR stand-in and its
 // example data (company 1: transactions 1, 2, 3 and the undetermined 4; company 2: transaction 5).
 using System;
 using System.Data;
